@@ -732,38 +732,38 @@ namespace DalleNo
 
       private void SetDefaultValues()
       {
-         rbnPFBrakeOFF.Select();
-         rbn2to4.Select();
-         rbnHeliNormal.Select();
-         rbnReverseOn.Select();
+         rbnPFBrakeOFF.Checked = true;
+         rbn2to4.Checked = true;
+         rbnHeliNormal.Checked = true;
+         rbnReverseOn.Checked = true;
 
          cmbStartPower.SelectedIndex = 0;
-         rbnTiming0.Select();
+         rbnTiming0.Checked = true;
          cmbTimingDegree.Value = (decimal)0;
-         rbn8khz.Select();
-         rbnMedium.Select();
+         rbn8khz.Checked = true;
+         rbnMedium.Checked = true;
 
-         rbnLipo.Select();
+         rbnLipo.Checked = true;
          cmbCutOffNi.SelectedIndex = 4;
          cmbCellCount.SelectedIndex = 0;
          // Index 12 is "3.2" in the Li-Po list, which overrides the index 7 ("2.7") set when the
          // list was filled.
          cmbCutOffLi.SelectedIndex = 12;
 
-         rbnSlowCutOff.Select();
+         rbnSlowCutOff.Checked = true;
          cmbIniPoint.SelectedIndex = 0;
          cmbEndPoint.SelectedIndex = 0;
 
-         rbnLinear.Select();
-         rbnRotationLeft.Select();
-         rbnABS0.Select();
+         rbnLinear.Checked = true;
+         rbnRotationLeft.Checked = true;
+         rbnABS0.Checked = true;
 
          cmbPowerLimitFor.SelectedIndex = 0;
          cmbPowerLimitRev.SelectedIndex = 0;
          cmbDelay.SelectedIndex = 0;
          cmbForPoint.SelectedIndex = 0;
          cmbRevPoint.SelectedIndex = 0;
-         rbnMonitorOn.Select();
+         rbnMonitorOn.Checked = true;
       }
 
       /// <summary>
@@ -784,7 +784,7 @@ namespace DalleNo
                // decides which stored value picks which option.
                if (((RadioButton)c).TabIndex == byteData[0x09] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -797,7 +797,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x0A] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -810,7 +810,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x0B] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -823,7 +823,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x0C] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -840,22 +840,22 @@ namespace DalleNo
          if (byteData[0x0E] <= 31)
          {
             if (byteData[0x0E] - 1 == 0)
-               rbnTiming0.Select();
+               rbnTiming0.Checked = true;
             else if (byteData[0x0E] - 1 == 5)
-               rbnTiming5.Select();
+               rbnTiming5.Checked = true;
             else if (byteData[0x0E] - 1 == 10)
-               rbnTiming10.Select();
+               rbnTiming10.Checked = true;
             else if (byteData[0x0E] - 1 == 15)
-               rbnTiming15.Select();
+               rbnTiming15.Checked = true;
             else if (byteData[0x0E] - 1 == 20)
-               rbnTiming20.Select();
+               rbnTiming20.Checked = true;
             else if (byteData[0x0E] - 1 == 25)
-               rbnTiming25.Select();
+               rbnTiming25.Checked = true;
             else if (byteData[0x0E] - 1 == 30)
-               rbnTiming30.Select();
+               rbnTiming30.Checked = true;
             else
             {
-               rbnTimingOther.Select();
+               rbnTimingOther.Checked = true;
                cmbTimingDegree.Value = (decimal)(byteData[0x0E] - 1);
             }
          }
@@ -867,7 +867,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x0F] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -880,7 +880,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x10] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -893,7 +893,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x11] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -923,7 +923,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x15] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -944,7 +944,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x18] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -956,7 +956,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x19] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -969,7 +969,7 @@ namespace DalleNo
             {
                if (((RadioButton)c).TabIndex == byteData[0x1A] - 1)
                {
-                  c.Select();
+                  ((RadioButton)c).Checked = true;
                   break;
                }
             }
@@ -999,14 +999,14 @@ namespace DalleNo
          foreach (Control c in grpTimingMonitor.Controls)
          {
             if ((byteData[0x21] - 1) % 2 == 0)
-               rbnMonitorOn.Select();
+               rbnMonitorOn.Checked = true;
             else
-               rbnMonitorOff.Select();
+               rbnMonitorOff.Checked = true;
 
             if ((byteData[0x21] - 1) / 2 % 2 == 0)
-               rbnTestOn.Select();
+               rbnTestOn.Checked = true;
             else
-               rbnTestOff.Select();
+               rbnTestOff.Checked = true;
          }
 
          //Li-Fe Cutoff
