@@ -183,7 +183,7 @@ namespace DalleNo
                     byteData[33] += 2;
             }
 
-            byteData[34] =  (byte)(cmbCutOffLi.SelectedIndex + 1);
+            byteData[34] =  (byte)(cmbCutOffFe.SelectedIndex + 1);
 
 
         }
