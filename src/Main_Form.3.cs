@@ -217,7 +217,7 @@ namespace DalleNo
         private void tabControl0_SelectedIndexChanged(object sender, EventArgs e)
         {
             TabValue = tabControl0.SelectedIndex;
-            if (SerialPort1.IsOpen)
+            if (SerialPort1.IsOpen && SerialPort1.BytesToRead > 0)
                 SerialPort1.ReadExisting();
             if (TabValue == 1)
             {
