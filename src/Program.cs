@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
@@ -23,7 +24,10 @@ namespace DalleNo
                 {
                     while (!form.IsDisposed)
                     {
-                        if (form.SerialPort1.IsOpen && form.SerialPort1.BytesToRead > 0)
+                        bool waiting;
+                        try { waiting = form.SerialPort1.IsOpen && form.SerialPort1.BytesToRead > 0; }
+                        catch (IOException) { waiting = false; } // the linker was pulled out
+                        if (waiting)
                             raise.Invoke(form.SerialPort1, args);
                         Thread.Sleep(5);
                     }
