@@ -40,13 +40,17 @@ static char *utf8(const uint16_t *text)
 
 int URLDownloadToFile(void *caller, const uint16_t *url, const uint16_t *file, int reserved, void *callback)
 {
-	char *address = utf8(url), *path = utf8(file);
+	char *address = utf8(url), *path = utf8(file), part[4096];
 	const char *connect_to = getenv("URLMON_CONNECT_TO");
 	struct curl_slist *hosts = connect_to ? curl_slist_append(NULL, connect_to) : NULL;
-	FILE *out = fopen(path, "wb");
+	FILE *out;
 	CURLcode code = CURLE_WRITE_ERROR;
+	int result = INET_E_DOWNLOAD_FAILURE;
 	CURL *curl = curl_easy_init();
 
+	/* The file is replaced only by a whole download. */
+	snprintf(part, sizeof part, "%s.part", path);
+	out = fopen(part, "wb");
 	if (out && curl) {
 		curl_easy_setopt(curl, CURLOPT_URL, address);
 		curl_easy_setopt(curl, CURLOPT_WRITEDATA, out);
@@ -56,11 +60,13 @@ int URLDownloadToFile(void *caller, const uint16_t *url, const uint16_t *file, i
 	}
 	if (out)
 		fclose(out);
-	if (code != CURLE_OK)
-		remove(path);
+	if (code != CURLE_OK || rename(part, path) != 0)
+		remove(part);
+	else
+		result = 0;
 	curl_easy_cleanup(curl);
 	curl_slist_free_all(hosts);
 	free(address);
 	free(path);
-	return code == CURLE_OK ? 0 : INET_E_DOWNLOAD_FAILURE;
+	return result;
 }
