@@ -153,7 +153,6 @@ namespace DalleNo
 			this.tabControl0.Controls.Add(this.tabPage10);
 			this.tabControl0.Controls.Add(this.tabPage11);
 			this.tabControl0.Location = new System.Drawing.Point(0, 0);
-			this.tabControl0.SelectedIndex = 0;
 			this.tabControl0.Size = new System.Drawing.Size(699, 565);
 			this.tabControl0.TabIndex = 0;
 			this.tabControl0.SelectedIndexChanged += new System.EventHandler(this.tabControl0_SelectedIndexChanged);
@@ -163,7 +162,6 @@ namespace DalleNo
 			this.lnkInstructions.Location = new System.Drawing.Point(10, 570);
 			this.lnkInstructions.Size = new System.Drawing.Size(110, 17);
 			this.lnkInstructions.TabIndex = 1;
-			this.lnkInstructions.TabStop = true;
 			this.lnkInstructions.Text = "Instructions";
 			this.lnkInstructions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkInstructions_LinkClicked_1);
 			// 
@@ -172,7 +170,6 @@ namespace DalleNo
 			this.lnkDownloadDrivers.Location = new System.Drawing.Point(130, 570);
 			this.lnkDownloadDrivers.Size = new System.Drawing.Size(130, 17);
 			this.lnkDownloadDrivers.TabIndex = 2;
-			this.lnkDownloadDrivers.TabStop = true;
 			this.lnkDownloadDrivers.Text = "Download drivers";
 			this.lnkDownloadDrivers.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDownloadDrivers_LinkClicked);
 			// 
@@ -181,7 +178,6 @@ namespace DalleNo
 			this.lnkAbout.Location = new System.Drawing.Point(270, 570);
 			this.lnkAbout.Size = new System.Drawing.Size(80, 17);
 			this.lnkAbout.TabIndex = 3;
-			this.lnkAbout.TabStop = true;
 			this.lnkAbout.Text = "About";
 			this.lnkAbout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkAbout_LinkClicked_1);
 			// 
@@ -321,7 +317,6 @@ namespace DalleNo
 			this.lnkDefault.Location = new System.Drawing.Point(6, 342);
 			this.lnkDefault.Size = new System.Drawing.Size(110, 17);
 			this.lnkDefault.TabIndex = 10;
-			this.lnkDefault.TabStop = true;
 			this.lnkDefault.Text = "Default values";
 			this.lnkDefault.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDefault_LinkClicked_1);
 			// 
@@ -354,7 +349,6 @@ namespace DalleNo
 			this.tabControl1.Controls.Add(this.tabPage1);
 			this.tabControl1.Controls.Add(this.tabPage2);
 			this.tabControl1.Location = new System.Drawing.Point(6, 18);
-			this.tabControl1.SelectedIndex = 0;
 			this.tabControl1.Size = new System.Drawing.Size(425, 506);
 			this.tabControl1.TabIndex = 0;
 			// 
