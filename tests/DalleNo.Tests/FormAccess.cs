@@ -14,8 +14,6 @@ namespace DalleNo.Tests
 
         public static T Get<T>(this object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
-        public static void Set(this object o, string name, object value) => o.GetType().GetField(name, Any).SetValue(o, value);
-
         public static object Call(this object o, string name, params object[] args)
         {
             try { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
