@@ -588,8 +588,8 @@ namespace DalleNo
                 if ((lFile / iPageByte) == 0) MessageBox.Show("No firmware is loaded! please load a firmware");
                 else
                 {
-                    iPageMax = lFile / iPageByte;
-                    if (lFile % iPageByte == 0) iPageMax--;
+                    iPageMax = FlashBuf.Length / iPageByte;
+                    if (FlashBuf.Length % iPageByte == 0) iPageMax--;
                     if (EncryptFG)
                         iPageMax++;
                     SerialPort1.Write("W");
@@ -723,11 +723,11 @@ namespace DalleNo
                                               strTemp = (dTime / 10).ToString() + " Seconds!";
                                               txtFile.AppendText(" Update to  " + iPage + " Pages OK, \n Total Time:  " + strTemp);
                                               Byte tempCal;
-                                              tempCal = (byte)(iPage * 100 / 115);
+                                              tempCal = (byte)(iPage * 100 / (iPageMax + 1));
                                               if (tempCal > 100) tempCal = 100;
                                               lblBar.Text = tempCal.ToString() + "%";
                                               progressBar1.Value = tempCal;
-                                              if ((iPage >= 112) && (iErr == 0))
+                                              if ((iPage > iPageMax) && (iErr == 0))
                                               {
                                                   txtFile.AppendText("\n\n Congratulations! Your ESC is updated OK!\n You can disconnect your ESC now!");
                                                   lblBar.Text = "100%";

@@ -131,14 +131,21 @@ namespace DalleNo.Tests
                 Assert.Equal(image, page.Skip(2).Take(64));
                 Assert.Equal((byte)image.Sum(b => b), page[66]);
             }
-            link.Esc.Write("!");
-            link.Deliver();
-            var last = link.ReadFromApp(67);
-            Assert.Equal(new byte[] { 0, 1 }, last.Take(2));
-            Assert.Equal((1 + 64 * 0xFF) % 256, last[66]);
+            // The 26 bytes of the image fill one page, however long the HEX text is.
             link.Esc.Write("!");
             link.Deliver();
             Assert.Equal(new byte[] { 0xFF, 0xFF }, link.ReadFromApp(2));
+            Assert.Equal(100, f.Get<ProgressBar>("progressBar1").Value);
+
+            f.Call("bnWrite_Click", null, null);
+            Assert.Equal('W', (char)link.Esc.ReadChar());
+            link.Esc.Write("!");
+            link.Deliver();
+            link.ReadFromApp(67);
+            link.Esc.Write("!");
+            link.Deliver();
+            Assert.Equal(new byte[] { 0xFF, 0xFF }, link.ReadFromApp(2));
+            Assert.Contains("Congratulations! Your ESC is updated OK!", Said(f));
         }
     }
 }
