@@ -454,7 +454,15 @@ namespace DalleNo
         {
             if (!SerialPort1.IsOpen)
             {
-                SerialPort1.Open();
+                try
+                {
+                    SerialPort1.Open();
+                }
+                catch (Exception ee)
+                {
+                    MessageBox.Show("Write Failed!  " + ee.Message);
+                    return;
+                }
                 pbLEDon.Visible = true;
                 pbLEDoff.Visible = false;
                 bnOpenClose.Text = "Close";

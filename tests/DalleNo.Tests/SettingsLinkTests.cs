@@ -108,6 +108,11 @@ namespace DalleNo.Tests
             link.Form.Call("bnOpenClose_Click", null, null);
             Assert.True(link.App.IsOpen);
 
+            link.Form.Call("bnOpenClose_Click", null, null);
+            File.Delete(link.AppPort); // the linker is pulled out
+            Assert.StartsWith("Write Failed!", FormAccess.Boxes(() => link.Form.Call("bnOpenClose_Click", null, null)));
+            Assert.Equal("Open", link.Form.Get<Button>("bnOpenClose").Text);
+
             var ports = link.Form.Get<ComboBox>("cmbComPort");
             ports.Items.Add("/dev/no-such-port");
             string said = FormAccess.Boxes(() => ports.SelectedItem = "/dev/no-such-port");
