@@ -59,7 +59,7 @@ namespace DalleNo
          InitPortNames();
          grpSetting.Enabled = false;
          SetDefaultValues();
-         grpESCtype.Enabled = false;
+         grpESCtype.Enabled = SerialPort1.IsOpen;
          grpSetting.Enabled = false;
       }
 
