@@ -77,6 +77,7 @@ namespace DalleNo
 
             // Sorting is by string, so "COM10" sorts before "COM2".
             Array.Sort(InstalledCOMPorts);
+            cmbComPort.Items.Clear();
             cmbComPort.Items.AddRange(InstalledCOMPorts);
 
 
@@ -100,6 +101,10 @@ namespace DalleNo
       //---------------------------------------------------
       private void PopulateListBoxes()
       {
+         foreach (ComboBox list in new ComboBox[] { cmbESCVersion, cmbPowerLimitFor, cmbPowerLimitRev, cmbForPoint, cmbRevPoint, cmbIniPoint,
+                                                    cmbEndPoint, cmbDelay, cmbStartPower, cmbCutOffFe, cmbCutOffLi, cmbCutOffNi, cmbCellCount, cmbBaudRate })
+            list.Items.Clear();
+
          cmbESCVersion.Items.Add("Air 2-8S");
          cmbESCVersion.Items.Add("Air 3-16S");
          cmbESCVersion.Items.Add("Air 3-24S");

@@ -676,6 +676,7 @@ namespace DalleNo
             try
             {
                 System.IO.StreamReader sr = new System.IO.StreamReader(@sFile);
+                cmbFile.Items.Clear();
                 while ((sLine = sr.ReadLine()) != null)
                 {
                     cmbFile.Items.Add(sLine);

@@ -73,6 +73,7 @@ namespace DalleNo.Tests
             {
                 var f = FormAccess.Loaded();
                 f.Call("cmdFlash_Click", null, null);
+                f.Call("cmdFlash_Click", null, null);
                 Assert.EndsWith("Flashed the list of ESC firmware OK!", Said(f));
                 Assert.Equal(new object[] { "Car-V1", "Car-V2" }, f.Get<ComboBox>("cmbFile").Items.Cast<object>());
                 Assert.Equal("Car-V1\nCar-V2\n", File.ReadAllText(ini));

@@ -121,6 +121,17 @@ namespace DalleNo.Tests
         }
 
         [Fact]
+        public void RefillingTheFormKeepsOneOfEachItemAndTheOpenPortsTypeChoice()
+        {
+            using var link = new LinkedPorts();
+            var f = link.Form;
+            f.Call("btnDisconnect_Click", null, null);
+            Assert.Equal(16, f.Get<ComboBox>("cmbESCVersion").Items.Count);
+            Assert.Equal(9, f.Get<ComboBox>("cmbBaudRate").Items.Count);
+            Assert.True(f.Get<GroupBox>("grpESCtype").Enabled);
+        }
+
+        [Fact]
         public void ReadingTheEscShowsItsTypeVersionAndOptions()
         {
             using var link = new LinkedPorts();
