@@ -288,6 +288,7 @@ namespace DalleNo
                     if (tempCal != byteBuffer[128])
                     {
                         SerialPort1.Write("!");
+                        return;
                     }
                     else
                     {
