@@ -814,7 +814,7 @@ namespace DalleNo
         private void ChipInfo(string sInfo)
         {
             string c1, c2, c3;
-            string sMsg;
+            string sMsg = "";
             c1 = sInfo.Substring(0, 1);
             c2 = sInfo.Substring(1, 1);
             c3 = sInfo.Substring(2, 1);
@@ -847,7 +847,7 @@ namespace DalleNo
 
             }
             byte[] Btm = System.Text.Encoding.ASCII.GetBytes(c3);
-            sMsg = "Connected to ESC OK\nThe ESC's bootloader version is 1." + (Btm[0] - 101).ToString();
+            sMsg = "Connected to ESC OK\nThe ESC's bootloader version is 1." + (Btm[0] - 101).ToString() + "\n" + sMsg;
             this.Invoke((EventHandler)(
                             delegate
                             {
