@@ -505,7 +505,14 @@ namespace DalleNo
                 {
                     txtFile.Text = "Load firmware " + strFileopenName + "OK!";
 
-                    FunctionOpenFile(strFileopenName);
+                    try
+                    {
+                        FunctionOpenFile(strFileopenName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("No firmware file can be load\n" + ex.Message);
+                    }
 
                 }
 
@@ -532,48 +539,59 @@ namespace DalleNo
 
             System.IO.StreamReader sr = new System.IO.StreamReader(@sFile);
 
-            while ((sLong = sr.ReadLine()) != null)
+            try
             {
-                Hextxt.AppendText(sLong + "\n");
-
-                tLoad = 0;
-
-                type = (byte)(Convert.ToInt16(sLong.Substring(7, 2), 16));
-
-                if (type == 0)
+                while ((sLong = sr.ReadLine()) != null)
                 {
-                    iDataAdd[iLine] = (byte)(Convert.ToInt16(sLong.Substring(1, 2), 16));
-                    tLoad = iDataAdd[iLine];
-                    designData[iLine] = Convert.ToInt16(sLong.Substring(3, 4), 16);
-                    tLoad += (byte)((designData[iLine]) / 256 + (designData[iLine]) % 256);
-                    tLoad += type;
-                    for (i = 0; i < 16; i++)
+                    Hextxt.AppendText(sLong + "\n");
+
+                    tLoad = 0;
+
+                    type = (byte)(Convert.ToInt16(sLong.Substring(7, 2), 16));
+
+                    if (type == 0)
                     {
-                        if (i < iDataAdd[iLine])
+                        iDataAdd[iLine] = (byte)(Convert.ToInt16(sLong.Substring(1, 2), 16));
+                        tLoad = iDataAdd[iLine];
+                        designData[iLine] = Convert.ToInt16(sLong.Substring(3, 4), 16);
+                        tLoad += (byte)((designData[iLine]) / 256 + (designData[iLine]) % 256);
+                        tLoad += type;
+                        for (i = 0; i < 16; i++)
                         {
-                            sValue = sLong.Substring(2 * (i) + 9, 2);
-                            tData[iLine, i] = (byte)(Convert.ToInt16(sValue, 16));
-                            tLoad += tData[iLine, i];
+                            if (i < iDataAdd[iLine])
+                            {
+                                sValue = sLong.Substring(2 * (i) + 9, 2);
+                                tData[iLine, i] = (byte)(Convert.ToInt16(sValue, 16));
+                                tLoad += tData[iLine, i];
+                            }
+                            else
+                            {
+                                tData[iLine, i] = 255;
+                            }
                         }
-                        else
-                        {
-                            tData[iLine, i] = 255;
-                        }
+
+                        sValue = sLong.Substring(sLong.Length - 2, 2);
+                        cData[iLine] = (byte)(Convert.ToInt16(sValue, 16));
+
+                        tLoad = (byte)(256 - tLoad % 256);
+
+                        if (tLoad == 256) tLoad = 0;
+                        if (tLoad != cData[iLine])
+                            MessageBox.Show("Hex file error in line " + iLine);
+                        iLine++;
                     }
-
-                    sValue = sLong.Substring(sLong.Length - 2, 2);
-                    cData[iLine] = (byte)(Convert.ToInt16(sValue, 16));
-
-                    tLoad = (byte)(256 - tLoad % 256);
-
-                    if (tLoad == 256) tLoad = 0;
-                    if (tLoad != cData[iLine])
-                        MessageBox.Show("Hex file error in line " + iLine);
-                    iLine++;
+                    j++;
                 }
-                j++;
             }
-            sr.Close();
+            catch
+            {
+                lFile = 0;
+                throw;
+            }
+            finally
+            {
+                sr.Close();
+            }
 
             FlashBuf = new byte[iLine * 16];
 
