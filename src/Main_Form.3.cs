@@ -577,7 +577,11 @@ namespace DalleNo
 
                         if (tLoad == 256) tLoad = 0;
                         if (tLoad != cData[iLine])
+                        {
                             MessageBox.Show("Hex file error in line " + iLine);
+                            lFile = 0;
+                            return;
+                        }
                         iLine++;
                     }
                     j++;
