@@ -43,7 +43,7 @@ namespace DalleNo
 			this.rbnTiming25 = new System.Windows.Forms.RadioButton();
 			this.rbnTiming30 = new System.Windows.Forms.RadioButton();
 			this.rbnTimingOther = new System.Windows.Forms.RadioButton();
-			this.cmbTimingDegree = new System.Windows.Forms.NumericUpDown();
+			this.nmTimingDegree = new System.Windows.Forms.NumericUpDown();
 			this.grpDragBrake = new System.Windows.Forms.GroupBox();
 			this.rbnPFBrakeOFF = new System.Windows.Forms.RadioButton();
 			this.rbnPFBrakeExtraSoft = new System.Windows.Forms.RadioButton();
@@ -395,7 +395,7 @@ namespace DalleNo
 			this.grpTiming.Controls.Add(this.rbnTiming25);
 			this.grpTiming.Controls.Add(this.rbnTiming30);
 			this.grpTiming.Controls.Add(this.rbnTimingOther);
-			this.grpTiming.Controls.Add(this.cmbTimingDegree);
+			this.grpTiming.Controls.Add(this.nmTimingDegree);
 			this.grpTiming.Location = new System.Drawing.Point(3, 3);
 			this.grpTiming.Size = new System.Drawing.Size(200, 150);
 			this.grpTiming.TabIndex = 0;
@@ -458,13 +458,13 @@ namespace DalleNo
 			this.rbnTimingOther.Text = "Other";
 			this.rbnTimingOther.CheckedChanged += new System.EventHandler(this.rbnTimingOther_CheckedChanged_1);
 			// 
-			// cmbTimingDegree
+			// nmTimingDegree
 			// 
-			this.cmbTimingDegree.Enabled = false;
-			this.cmbTimingDegree.Location = new System.Drawing.Point(100, 112);
-			this.cmbTimingDegree.Maximum = new decimal(new int[] {30, 0, 0, 0});
-			this.cmbTimingDegree.Size = new System.Drawing.Size(60, 20);
-			this.cmbTimingDegree.TabIndex = 8;
+			this.nmTimingDegree.Enabled = false;
+			this.nmTimingDegree.Location = new System.Drawing.Point(100, 112);
+			this.nmTimingDegree.Maximum = new decimal(new int[] {30, 0, 0, 0});
+			this.nmTimingDegree.Size = new System.Drawing.Size(60, 20);
+			this.nmTimingDegree.TabIndex = 8;
 			// 
 			// grpDragBrake
 			// 

@@ -70,7 +70,7 @@ namespace DalleNo
                     {
                         if (controler.TabIndex == 7)
                         {
-                            byteData[14] = (byte)(cmbTimingDegree.Value + 1);
+                            byteData[14] = (byte)(nmTimingDegree.Value + 1);
                         }
                         else
                             byteData[14] = (byte)(controler.TabIndex * 5 + 1);
@@ -410,9 +410,9 @@ namespace DalleNo
         private void rbnTimingOther_CheckedChanged_1(object sender, EventArgs e)
         {
             if (rbnTimingOther.Checked)
-                cmbTimingDegree.Enabled = true;
+                nmTimingDegree.Enabled = true;
             else
-                cmbTimingDegree.Enabled = false;
+                nmTimingDegree.Enabled = false;
         }
 
         #region// menu

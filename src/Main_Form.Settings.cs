@@ -744,7 +744,7 @@ namespace DalleNo
 
          cmbStartPower.SelectedIndex = 0;
          rbnTiming0.Checked = true;
-         cmbTimingDegree.Value = (decimal)0;
+         nmTimingDegree.Value = (decimal)0;
          rbn8khz.Checked = true;
          rbnMedium.Checked = true;
 
@@ -861,7 +861,7 @@ namespace DalleNo
             else
             {
                rbnTimingOther.Checked = true;
-               cmbTimingDegree.Value = (decimal)(byteData[0x0E] - 1);
+               nmTimingDegree.Value = (decimal)(byteData[0x0E] - 1);
             }
          }
 

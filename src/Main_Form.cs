@@ -156,10 +156,9 @@ namespace DalleNo
 		private System.Windows.Forms.RadioButton rbnTiming5;
 		private System.Windows.Forms.RadioButton rbnTiming0;
 		/// <summary>
-		/// Despite the cmb prefix, this control is a NumericUpDown. It supplies the timing value
-		/// used when the "other" timing option is selected.
+		/// Supplies the timing value used when the "other" timing option is selected.
 		/// </summary>
-		private System.Windows.Forms.NumericUpDown cmbTimingDegree;
+		private System.Windows.Forms.NumericUpDown nmTimingDegree;
         private System.Windows.Forms.GroupBox grpDelayTime;
 		private System.Windows.Forms.Label lblDelayTime;
         private System.Windows.Forms.ComboBox cmbDelay;

@@ -63,9 +63,9 @@ namespace DalleNo.Tests
             var f = FormAccess.Loaded();
             f.Get<ComboBox>("cmbESCVersion").SelectedItem = "Car 3-16S";
             f.Radio("rbnTimingOther").Checked = true;
-            Assert.True(f.Get<NumericUpDown>("cmbTimingDegree").Enabled);
+            Assert.True(f.Get<NumericUpDown>("nmTimingDegree").Enabled);
             f.Radio("rbnTiming10").Checked = true;
-            Assert.False(f.Get<NumericUpDown>("cmbTimingDegree").Enabled);
+            Assert.False(f.Get<NumericUpDown>("nmTimingDegree").Enabled);
 
             var brake = f.Get<NumericUpDown>("nmBrake");
             f.Radio("rbnABS30").Checked = true;
@@ -156,7 +156,7 @@ namespace DalleNo.Tests
             f.Call("SetReadValues");
             Assert.True(f.Radio("rbnPFBrakeSoft").Checked);
             Assert.True(f.Radio("rbnTimingOther").Checked);
-            Assert.Equal(12, f.Get<NumericUpDown>("cmbTimingDegree").Value);
+            Assert.Equal(12, f.Get<NumericUpDown>("nmTimingDegree").Value);
             Assert.True(f.Radio("rbnLiFe").Checked);
             Assert.Equal("5S", f.Get<ComboBox>("cmbCellCount").Text);
             Assert.True(f.Radio("rbnABS30").Checked);
