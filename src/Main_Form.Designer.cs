@@ -163,7 +163,7 @@ namespace DalleNo
 			this.lnkInstructions.Size = new System.Drawing.Size(110, 17);
 			this.lnkInstructions.TabIndex = 1;
 			this.lnkInstructions.Text = "Instructions";
-			this.lnkInstructions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkInstructions_LinkClicked_1);
+			this.lnkInstructions.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkInstructions_LinkClicked);
 			// 
 			// lnkDownloadDrivers
 			// 
@@ -231,7 +231,7 @@ namespace DalleNo
 			this.cmbComPort.Location = new System.Drawing.Point(70, 8);
 			this.cmbComPort.Size = new System.Drawing.Size(110, 21);
 			this.cmbComPort.TabIndex = 1;
-			this.cmbComPort.SelectedIndexChanged += new System.EventHandler(this.cmbComPort_SelectedIndexChanged_1);
+			this.cmbComPort.SelectedIndexChanged += new System.EventHandler(this.cmbComPort_SelectedIndexChanged);
 			// 
 			// pbLEDoff
 			// 
@@ -318,7 +318,7 @@ namespace DalleNo
 			this.lnkDefault.Size = new System.Drawing.Size(110, 17);
 			this.lnkDefault.TabIndex = 10;
 			this.lnkDefault.Text = "Default values";
-			this.lnkDefault.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDefault_LinkClicked_1);
+			this.lnkDefault.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDefault_LinkClicked);
 			// 
 			// btnData
 			// 
@@ -326,7 +326,7 @@ namespace DalleNo
 			this.btnData.Size = new System.Drawing.Size(100, 23);
 			this.btnData.TabIndex = 11;
 			this.btnData.Text = "Data";
-			this.btnData.Click += new System.EventHandler(this.btnData_Click_1);
+			this.btnData.Click += new System.EventHandler(this.btnData_Click);
 			// 
 			// lblHide
 			// 
@@ -456,7 +456,7 @@ namespace DalleNo
 			this.rbnTimingOther.Size = new System.Drawing.Size(90, 17);
 			this.rbnTimingOther.TabIndex = 7;
 			this.rbnTimingOther.Text = "Other";
-			this.rbnTimingOther.CheckedChanged += new System.EventHandler(this.rbnTimingOther_CheckedChanged_1);
+			this.rbnTimingOther.CheckedChanged += new System.EventHandler(this.rbnTimingOther_CheckedChanged);
 			// 
 			// nmTimingDegree
 			// 
@@ -557,7 +557,7 @@ namespace DalleNo
 			this.rbnABS10.Size = new System.Drawing.Size(60, 17);
 			this.rbnABS10.TabIndex = 1;
 			this.rbnABS10.Text = "10%";
-			this.rbnABS10.CheckedChanged += new System.EventHandler(this.rbnABS10_CheckedChanged_1);
+			this.rbnABS10.CheckedChanged += new System.EventHandler(this.rbnABS10_CheckedChanged);
 			// 
 			// rbnABS20
 			// 
@@ -945,7 +945,7 @@ namespace DalleNo
 			this.rbnLiFe.Size = new System.Drawing.Size(80, 17);
 			this.rbnLiFe.TabIndex = 2;
 			this.rbnLiFe.Text = "Li-Fe";
-			this.rbnLiFe.CheckedChanged += new System.EventHandler(this.rbnLiFe_CheckedChanged_1);
+			this.rbnLiFe.CheckedChanged += new System.EventHandler(this.rbnLiFe_CheckedChanged);
 			// 
 			// lblCutOffVoltage
 			// 
@@ -1191,7 +1191,7 @@ namespace DalleNo
 			this.bnOpenLocalFile.Size = new System.Drawing.Size(160, 25);
 			this.bnOpenLocalFile.TabIndex = 0;
 			this.bnOpenLocalFile.Text = "Open local file";
-			this.bnOpenLocalFile.Click += new System.EventHandler(this.bnOpenLocalFile_Click_1);
+			this.bnOpenLocalFile.Click += new System.EventHandler(this.bnOpenLocalFile_Click);
 			// 
 			// cmdFlash
 			// 
@@ -1262,7 +1262,7 @@ namespace DalleNo
 			// timerOnTime
 			// 
 			this.timerOnTime.Interval = 1000;
-			this.timerOnTime.Tick += new System.EventHandler(this.timerOnTime_Tick_1);
+			this.timerOnTime.Tick += new System.EventHandler(this.timerOnTime_Tick);
 			// 
 			// Main_Form
 			// 

@@ -195,11 +195,11 @@ namespace DalleNo
         {
             System.Diagnostics.Process.Start("http://www.prolific.com.tw/eng/downloads.asp?ID=31");
         }
-        private void imgLogo_Click_1(object sender, EventArgs e)
+        private void imgLogo_Click(object sender, EventArgs e)
         {
 
         }
-        private void timerOnTime_Tick_1(object sender, EventArgs e)
+        private void timerOnTime_Tick(object sender, EventArgs e)
         {
             if (ESCconnectTime-- <= 2)
             {
@@ -407,7 +407,7 @@ namespace DalleNo
 
 
         #endregion
-        private void rbnTimingOther_CheckedChanged_1(object sender, EventArgs e)
+        private void rbnTimingOther_CheckedChanged(object sender, EventArgs e)
         {
             if (rbnTimingOther.Checked)
                 nmTimingDegree.Enabled = true;
@@ -416,7 +416,7 @@ namespace DalleNo
         }
 
         #region// menu
-        private void lnkInstructions_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\help.chm");
         }
@@ -430,7 +430,7 @@ namespace DalleNo
              
         }
  
-        private void btnData_Click_1(object sender, EventArgs e)
+        private void btnData_Click(object sender, EventArgs e)
         {
             if (lblHide.Visible)
             {
@@ -490,7 +490,7 @@ namespace DalleNo
 
         #region// update firmware
 
-        private void bnOpenLocalFile_Click_1(object sender, EventArgs e)
+        private void bnOpenLocalFile_Click(object sender, EventArgs e)
         {
             string strFileopenName;
 
@@ -988,7 +988,7 @@ namespace DalleNo
             }
         }
 
-        private void rbnABS10_CheckedChanged_1(object sender, EventArgs e)
+        private void rbnABS10_CheckedChanged(object sender, EventArgs e)
         {
             if (rbnABS10.Checked)
             {

@@ -31,11 +31,11 @@ namespace DalleNo
       {
          InitializeComponent();
          SerialPort1.DataReceived += new SerialDataReceivedEventHandler(SerialPort1_DataReceived);
-         Load += new EventHandler(Form1_Load);
+         Load += new EventHandler(Main_Form_Load);
       }
 
 
-      private void Form1_Load(object sender, EventArgs e)
+      private void Main_Form_Load(object sender, EventArgs e)
       {
          LoadForms();
          MyOpenFileFunction((Application.StartupPath.ToString()) + "/updatefile.ini");
@@ -81,7 +81,7 @@ namespace DalleNo
             cmbComPort.Items.AddRange(InstalledCOMPorts);
 
 
-            // Selecting index 0 fires cmbComPort_SelectedIndexChanged_1, which opens that port
+            // Selecting index 0 fires cmbComPort_SelectedIndexChanged, which opens that port
             // straight away.
             if (cmbComPort.Items.Count > 0)
                cmbComPort.SelectedIndex = 0;
@@ -261,7 +261,7 @@ namespace DalleNo
       }
       #endregion
 
-      public void cmbComPort_SelectedIndexChanged_1(object sender, EventArgs e)
+      public void cmbComPort_SelectedIndexChanged(object sender, EventArgs e)
       {
          try
          {
@@ -628,7 +628,7 @@ namespace DalleNo
 
 
 
-      private void rbnLiFe_CheckedChanged_1(object sender, EventArgs e)
+      private void rbnLiFe_CheckedChanged(object sender, EventArgs e)
       {
          cmbCutOffLi.Visible = false;
          cmbCutOffNi.Visible = false;
@@ -730,7 +730,7 @@ namespace DalleNo
       {
       }
 
-      private void lnkDefault_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+      private void lnkDefault_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
       {
          SetDefaultValues();
       }

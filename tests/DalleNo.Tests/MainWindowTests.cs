@@ -80,7 +80,7 @@ namespace DalleNo.Tests
         {
             var f = FormAccess.Loaded();
             f.Radio("rbnHard").Checked = true;
-            f.Call("lnkDefault_LinkClicked_1", null, null);
+            f.Call("lnkDefault_LinkClicked", null, null);
             f.Call("Values_to_date");
             var data = f.Get<byte[]>("byteData");
             // 9 drag brake … 17 battery Li-Po, 20 Li-Po cut-off 3.2, 26 ABS 0%, 33 monitor on.
@@ -106,10 +106,10 @@ namespace DalleNo.Tests
             var f = new Main_Form();
             FormAccess.Boxes(f.Show);
             var label = f.Get<Label>("lblHide");
-            f.Call("btnData_Click_1", null, null);
+            f.Call("btnData_Click", null, null);
             Assert.True(FormAccess.Shown(label));
             Assert.Equal(FormBorderStyle.Sizable, f.FormBorderStyle);
-            f.Call("btnData_Click_1", null, null);
+            f.Call("btnData_Click", null, null);
             Assert.False(FormAccess.Shown(label));
             Assert.Equal(FormBorderStyle.FixedDialog, f.FormBorderStyle);
             Assert.Equal(new Size(715, 630), f.Size);

@@ -203,7 +203,7 @@ namespace DalleNo.Tests
             var countdown = f.Get<System.Windows.Forms.Timer>("timerOnTime");
             Assert.True(countdown.Enabled);
             for (int tick = 0; tick < 9; tick++)
-                f.Call("timerOnTime_Tick_1", null, null);
+                f.Call("timerOnTime_Tick", null, null);
             Assert.Equal("\nYour ESC is disconnected!", State(f));
             Assert.False(countdown.Enabled);
         }
