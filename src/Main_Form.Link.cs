@@ -15,7 +15,7 @@ namespace DalleNo
     {
         #region// programs & functions
 
-        private void Values_to_date()
+        private void ValuesToData()
         {
             foreach (Control controler in grpDragBrake.Controls)
             {
@@ -507,7 +507,7 @@ namespace DalleNo
 
                     try
                     {
-                        FunctionOpenFile(strFileopenName);
+                        LoadHexFile(strFileopenName);
                     }
                     catch (Exception ex)
                     {
@@ -519,7 +519,7 @@ namespace DalleNo
             }
         }
 
-        private void FunctionOpenFile(String sFile)
+        private void LoadHexFile(String sFile)
         {
             string sLong, sValue;
             Int16 tLoad, i;
@@ -658,7 +658,7 @@ namespace DalleNo
 			        return;
 		        }
                 txtFile.AppendText("\nLoad " + cmbFile.Text + " firmware!");
-		        FunctionOpenFile(file);
+		        LoadHexFile(file);
 		        LocalInfo.Delete();
             }
             catch(Exception ex)
@@ -683,7 +683,7 @@ namespace DalleNo
             if(result==0)
             {
                 txtFile.AppendText("\nFlashed the list of ESC firmware OK!");
-                MyOpenFileFunction(file);
+                LoadFirmwareList(file);
                 
             }
             else
@@ -693,7 +693,7 @@ namespace DalleNo
 
         }
 
-        private void MyOpenFileFunction(string sFile)
+        private void LoadFirmwareList(string sFile)
         {
             string sLine = "";
             try

@@ -38,7 +38,7 @@ namespace DalleNo
       private void Main_Form_Load(object sender, EventArgs e)
       {
          LoadForms();
-         MyOpenFileFunction((Application.StartupPath.ToString()) + "/updatefile.ini");
+         LoadFirmwareList((Application.StartupPath.ToString()) + "/updatefile.ini");
          EncryptFG = false;       
       }
 
@@ -673,7 +673,7 @@ namespace DalleNo
          rtbState.Text = "\nNow writing the ESC ......\n\nAbsolutely don't disconnect the ESC";
 
          // The form values have to be packed into byteData before the checksum loop reads them.
-         Values_to_date();
+         ValuesToData();
          // Byte 64 is the checksum: a running byte sum of every data byte and every random byte
          // sent, wrapping modulo 256. It must be cleared before the loop because it accumulates
          // with +=.

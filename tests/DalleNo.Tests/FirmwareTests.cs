@@ -37,13 +37,13 @@ namespace DalleNo.Tests
         {
             var f = FormAccess.Loaded();
             string path = HexFile();
-            f.Call("FunctionOpenFile", path);
+            f.Call("LoadHexFile", path);
             Assert.Equal(First.Concat(Second).Concat(Enumerable.Repeat((byte)0xFF, 6)), f.Get<byte[]>("FlashBuf"));
             Assert.Equal((int)new FileInfo(path).Length, f.Get<int>("lFile"));
             Assert.Contains("The length of this file is " + new FileInfo(path).Length + " bytes!\nUpdate Step 2", Said(f));
             Assert.Equal(File.ReadAllText(path), f.Get<RichTextBox>("Hextxt").Text);
 
-            string said = FormAccess.Boxes(() => f.Call("FunctionOpenFile", HexFile(secondChecksumError: 1)));
+            string said = FormAccess.Boxes(() => f.Call("LoadHexFile", HexFile(secondChecksumError: 1)));
             Assert.Equal("Hex file error in line 1\n", said);
         }
 
@@ -111,7 +111,7 @@ namespace DalleNo.Tests
             link.Deliver();
             Assert.StartsWith("Error! No firmware is loaded!", Said(f));
 
-            f.Call("FunctionOpenFile", HexFile());
+            f.Call("LoadHexFile", HexFile());
             link.Esc.Write(">");
             link.Deliver();
             Assert.Equal('<', (char)link.Esc.ReadChar());

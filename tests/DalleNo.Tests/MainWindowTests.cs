@@ -81,7 +81,7 @@ namespace DalleNo.Tests
             var f = FormAccess.Loaded();
             f.Radio("rbnHard").Checked = true;
             f.Call("lnkDefault_LinkClicked", null, null);
-            f.Call("Values_to_date");
+            f.Call("ValuesToData");
             var data = f.Get<byte[]>("byteData");
             // 9 drag brake … 17 battery Li-Po, 20 Li-Po cut-off 3.2, 26 ABS 0%, 33 monitor on.
             Assert.Equal(new byte[] { 1, 1, 1, 1, 1, 1, 1, 3, 2, 5, 1, 13 }, data.Skip(9).Take(12));
@@ -165,7 +165,7 @@ namespace DalleNo.Tests
             Assert.Equal("2.7", f.Get<ComboBox>("cmbCutOffFe").SelectedItem);
 
             new byte[35].CopyTo(data, 0);
-            f.Call("Values_to_date");
+            f.Call("ValuesToData");
             Assert.Equal(options, data.Skip(9).Take(options.Length));
         }
     }
