@@ -277,15 +277,15 @@ namespace DalleNo
                     byteBuffer = new Byte[iBytes];
                     SerialPort1.Read(byteBuffer, 0, iBytes);
                     strRead = System.Text.Encoding.ASCII.GetString(byteBuffer);
-                    byte tempCal;
-                    tempCal = 0;
+                    byte checksum;
+                    checksum = 0;
                     for (byte i = 0; i < 64; i++)
                     {
-                        tempCal += byteBuffer[2 * i];
-                        tempCal += byteBuffer[2 * i + 1];
+                        checksum += byteBuffer[2 * i];
+                        checksum += byteBuffer[2 * i + 1];
                         byteData[i] = (byte)(byteBuffer[2 * i] ^ byteBuffer[2 * i + 1]);
                     }
-                    if (tempCal != byteBuffer[128])
+                    if (checksum != byteBuffer[128])
                     {
                         SerialPort1.Write("!");
                         return;
@@ -524,11 +524,11 @@ namespace DalleNo
             string sLong, sValue;
             Int16 tLoad, i;
             byte type;
-            Int16[] designData = new Int16[512];
+            Int16[] iAddress = new Int16[512];
             Int16[,] tData = new Int16[512, 16];
             Int16[] cData = new Int16[512];
             Int16 j = 0;
-            byte[] iDataAdd = new Byte[512];
+            byte[] iDataLen = new Byte[512];
             Int16 iLine = 0;
             //show the file long
             FileInfo info = new FileInfo(sFile);
@@ -551,14 +551,14 @@ namespace DalleNo
 
                     if (type == 0)
                     {
-                        iDataAdd[iLine] = (byte)(Convert.ToInt16(sLong.Substring(1, 2), 16));
-                        tLoad = iDataAdd[iLine];
-                        designData[iLine] = Convert.ToInt16(sLong.Substring(3, 4), 16);
-                        tLoad += (byte)((designData[iLine]) / 256 + (designData[iLine]) % 256);
+                        iDataLen[iLine] = (byte)(Convert.ToInt16(sLong.Substring(1, 2), 16));
+                        tLoad = iDataLen[iLine];
+                        iAddress[iLine] = Convert.ToInt16(sLong.Substring(3, 4), 16);
+                        tLoad += (byte)(iAddress[iLine] / 256 + iAddress[iLine] % 256);
                         tLoad += type;
                         for (i = 0; i < 16; i++)
                         {
-                            if (i < iDataAdd[iLine])
+                            if (i < iDataLen[iLine])
                             {
                                 sValue = sLong.Substring(2 * (i) + 9, 2);
                                 tData[iLine, i] = (byte)(Convert.ToInt16(sValue, 16));
@@ -754,11 +754,11 @@ namespace DalleNo
                                               string strTemp;
                                               strTemp = (dTime / 10).ToString() + " Seconds!";
                                               txtFile.AppendText(" Update to  " + iPage + " Pages OK, \n Total Time:  " + strTemp);
-                                              Byte tempCal;
-                                              tempCal = (byte)(iPage * 100 / (iPageMax + 1));
-                                              if (tempCal > 100) tempCal = 100;
-                                              lblBar.Text = tempCal.ToString() + "%";
-                                              progressBar1.Value = tempCal;
+                                              Byte percent;
+                                              percent = (byte)(iPage * 100 / (iPageMax + 1));
+                                              if (percent > 100) percent = 100;
+                                              lblBar.Text = percent.ToString() + "%";
+                                              progressBar1.Value = percent;
                                               if ((iPage > iPageMax) && (iErr == 0))
                                               {
                                                   txtFile.AppendText("\n\n Congratulations! Your ESC is updated OK!\n You can disconnect your ESC now!");
@@ -899,10 +899,10 @@ namespace DalleNo
 
 
 
-        private void Delay(int mm)
+        private void Delay(int ms)
         {
             DateTime current = DateTime.Now;
-            while (current.AddMilliseconds(mm) > DateTime.Now)
+            while (current.AddMilliseconds(ms) > DateTime.Now)
             {
                 Application.DoEvents();
             }

@@ -67,9 +67,9 @@ namespace DalleNo
       {
          // The existence of this registry key is used as the test for an installed COM driver.
          // GetPortNames is only called once the key is found.
-         RegistryKey RK1 = Registry.LocalMachine.OpenSubKey("Hardware\\DeviceMap\\SerialComm");
+         RegistryKey serialCommKey = Registry.LocalMachine.OpenSubKey("Hardware\\DeviceMap\\SerialComm");
 
-         if (RK1 != null)
+         if (serialCommKey != null)
          {//有安装USB的COM驱动
             lnkDownloadDrivers.Enabled = false;
 
