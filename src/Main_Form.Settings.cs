@@ -44,13 +44,10 @@ namespace DalleNo
 
       private void LoadForms()
       {
-         // Fills every slot with 255 (65 + 190). Each slot keeps that value until a product type
-         // or a read value overwrites it.
-         for (Int16 i = 0; i < 65; i++)
+         // Every slot holds 0xFF until a product type or a read value overwrites it.
+         for (Int16 i = 0; i < byteData.Length; i++)
          {
-            // The sum 65 + 190 is a constant expression that fits a byte, so the assignment
-            // compiles without a cast.
-            byteData[i] = 65 + 190;
+            byteData[i] = 0xFF;
          }
 
          rtbState.Text = " Welcome to GARMENIX ESC Computer Linking Software\n\n Please choose COM port. ";
