@@ -116,7 +116,7 @@ namespace DalleNo
 
             else
             {
-                byteData[19] = (byte)(Convert.ToInt16(cmbCellCount.Text.Trim("S".ToCharArray()).ToString()));
+                byteData[19] = (byte)Convert.ToInt16(cmbCellCount.Text.Trim('S'));
             }
             byteData[20] = (byte)(cmbCutOffLi.SelectedIndex + 1);
             foreach (Control controler in grpLVC.Controls)
@@ -229,7 +229,6 @@ namespace DalleNo
         }
         private void SerialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string strRead;
             int iBytes;
             Byte[] byteBuffer;
             if (TabValue == 0)
@@ -239,7 +238,6 @@ namespace DalleNo
                 if (iWaitChar == 1)
                 {
                     receivedChar = (char)SerialPort1.ReadChar();
-                    strRead = receivedChar.ToString();
                     if (receivedChar == '=')
                         SerialPort1.Write("?");
                     if (receivedChar == '@')
@@ -276,7 +274,6 @@ namespace DalleNo
                         return;
                     byteBuffer = new Byte[iBytes];
                     SerialPort1.Read(byteBuffer, 0, iBytes);
-                    strRead = System.Text.Encoding.ASCII.GetString(byteBuffer);
                     byte checksum;
                     checksum = 0;
                     for (byte i = 0; i < 64; i++)
@@ -418,7 +415,7 @@ namespace DalleNo
         #region// menu
         private void lnkInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\help.chm");
+            System.Diagnostics.Process.Start(Application.StartupPath + "\\help.chm");
         }
         private void LinkWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -645,13 +642,13 @@ namespace DalleNo
             try
             {
                 string url = "http://www.modelmaker.example/UpdateHardware/ESC/" + cmbFile.Text + ".txt";
-                string file = Application.StartupPath.ToString() + "/temp.ini ";
+                string file = Application.StartupPath + "/temp.ini ";
 		        FileInfo LocalInfo = new FileInfo(file);
 		        if (LocalInfo.Exists)
 		        {
                     LocalInfo.Delete();
 		        }
-		        int result = URLDownloadToFile(null, url, file, 0, (IntPtr)0);
+		        int result = URLDownloadToFile(null, url, file, 0, 0);
 		        if (result!=0)
 		        {
 			        txtFile.AppendText("\nCan not download the website file!\nCheck your internet connection!");
@@ -678,8 +675,8 @@ namespace DalleNo
             txtFile.Text = "Flashing ESC firmware list now......";
 
             string url = "http://www.modelmaker.example/UpdateHardware/ESC/updatefile.txt";
-            string file = Application.StartupPath.ToString() + "/updatefile.ini";
-            int result = URLDownloadToFile(null, url, file, 0, (IntPtr)0);
+            string file = Application.StartupPath + "/updatefile.ini";
+            int result = URLDownloadToFile(null, url, file, 0, 0);
             if(result==0)
             {
                 txtFile.AppendText("\nFlashed the list of ESC firmware OK!");
@@ -751,9 +748,7 @@ namespace DalleNo
                                           delegate
                                           {
                                               txtFile.Text = "";
-                                              string strTemp;
-                                              strTemp = (dTime / 10).ToString() + " Seconds!";
-                                              txtFile.AppendText(" Update to  " + iPage + " Pages OK, \n Total Time:  " + strTemp);
+                                              txtFile.AppendText(" Update to  " + iPage + " Pages OK, \n Total Time:  " + dTime / 10 + " Seconds!");
                                               Byte percent;
                                               percent = (byte)(iPage * 100 / (iPageMax + 1));
                                               if (percent > 100) percent = 100;
@@ -835,10 +830,9 @@ namespace DalleNo
 
         private void ChipInfo(string sInfo)
         {
-            string c1, c2, c3;
+            string c1, c3;
             string sMsg = "";
             c1 = sInfo.Substring(0, 1);
-            c2 = sInfo.Substring(1, 1);
             c3 = sInfo.Substring(2, 1);
             switch (c1)
             {
@@ -923,10 +917,8 @@ namespace DalleNo
             }
             else
             {
-                iLoad1 = (byte)(iPage / 256);
-                iLoad[0] = iLoad1;
-                iLoad1 = (byte)(iPage % 256);
-                iLoad[1] = iLoad1;
+                iLoad[0] = (byte)(iPage / 256);
+                iLoad[1] = (byte)(iPage % 256);
                 SerialPort1.Write(iLoad, 0, 2);
                 iCheck = (byte)(iLoad[0] + iLoad[1]);
                 Delay(5);

@@ -38,7 +38,7 @@ namespace DalleNo
       private void Main_Form_Load(object sender, EventArgs e)
       {
          LoadForms();
-         LoadFirmwareList((Application.StartupPath.ToString()) + "/updatefile.ini");
+         LoadFirmwareList(Application.StartupPath + "/updatefile.ini");
          EncryptFG = false;       
       }
 
@@ -351,9 +351,9 @@ namespace DalleNo
          cmbCellCount.Items.Clear();
          cmbCellCount.Items.Add("Auto");
 
-         decimal NiHV_Ratio = (decimal)1.6;
-         decimal LiBatteryRatio = (decimal)4.2;
-         decimal LiFeRatio = (decimal)3.0;
+         decimal NiHV_Ratio = 1.6m;
+         decimal LiBatteryRatio = 4.2m;
+         decimal LiFeRatio = 3.0m;
          // A null string converts to 0, so a name with no digits gives a range that starts at 0.
          Int16 iMinCell = Convert.ToInt16(PackMinCell);
          Int16 iMaxCell = Convert.ToInt16(PackMaxCell);
@@ -662,7 +662,6 @@ namespace DalleNo
       {
          int RandomNumber;
          Int16 i;
-         Byte tByte;
          Random random = new Random();
          Byte[] writedata = new byte[1];
 
@@ -700,8 +699,7 @@ namespace DalleNo
             Thread.Sleep(10);
 
             //xor the data byte with the random number
-            tByte = (Byte)(byteData[i] ^ (Byte)RandomNumber);
-            writedata[0] = tByte;
+            writedata[0] = (Byte)(byteData[i] ^ RandomNumber);
 
             SerialPort1.Write(writedata, 0, 1);
             Thread.Sleep(10);
@@ -741,7 +739,7 @@ namespace DalleNo
 
          cmbStartPower.SelectedIndex = 0;
          rbnTiming0.Checked = true;
-         nmTimingDegree.Value = (decimal)0;
+         nmTimingDegree.Value = 0;
          rbn8khz.Checked = true;
          rbnMedium.Checked = true;
 
@@ -858,7 +856,7 @@ namespace DalleNo
             else
             {
                rbnTimingOther.Checked = true;
-               nmTimingDegree.Value = (decimal)(byteData[0x0E] - 1);
+               nmTimingDegree.Value = byteData[0x0E] - 1;
             }
          }
 
